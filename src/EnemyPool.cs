@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no state or behaviour.
+/// </summary>
+public class EnemyPool : MonoBehaviour {
+
+ 
+ 
+	public EnemyPool(){}
+	// Use this for initialization
+	void Start () 
+	{
+	}
+	// Update is called once per frame
+	void Update () {}
+
+
+
+}
