@@ -251,7 +251,7 @@ public class UpgradeAndSellHandler : MonoBehaviour {
 	private void UpgradeTower (TowerInfo newTowerInfo)
 	{
 		if(Accountant.HasBalanceToPurchaseTower(newTowerInfo.type)) {
-			Vector3 position = tower.transform.position;
+			Vector3 position = this.tower.transform.position;
 			// The new tower is placed where the old one stands; the old one is destroyed only
 			// after the purchase and the event.
 			GameObject instance = (GameObject) Instantiate(newTowerInfo.tower, position, Quaternion.Euler(0, 0, 0));

@@ -1,0 +1,61 @@
+// One builder per scene of the game's scene list: the objects, components, names, tags, inspector
+// values and prefabs that the scripts look up or read.
+using UnityEngine;
+
+namespace Host
+{
+	static partial class Scenes
+	{
+		public static void Register()
+		{
+			Engine.AddScene("IntroScene", IntroScene);
+			Engine.AddScene("scene1", Empty);
+			Engine.AddScene("MenuScene", MenuScene);
+			Engine.AddScene("LevelSelectionScene", Empty);
+			Engine.AddScene("MissionScene", Empty);
+			Engine.AddScene("LoadingLevelScene", Empty);
+			Engine.AddScene("LevelEndScene", Empty);
+			Engine.AddScene("Achievements", Empty);
+			Engine.AddScene("HelpScene", Empty);
+			Engine.AddScene("CreditScene", Empty);
+			Engine.AddScene("DummyScene1", Empty);
+			Engine.AddScene("DummyScene2", Empty);
+		}
+
+		static void Empty()
+		{
+			Build.MainCamera();
+		}
+
+		static void IntroScene()
+		{
+			GameObject game = new GameObject("Game");
+			game.AddComponent<AudioSource>().loop = true;
+			game.AddComponent<GameState>();
+			game.AddComponent<Music>().backgroundScore1 = Build.Clip("backgroundScore1");
+			game.AddComponent<Game>();
+
+			Build.MainCamera();
+			GameObject introScreen = Build.Button("IntroScreen", 0, 0, null, 10, 6);
+			IntroScript intro = new GameObject("Intro").AddComponent<IntroScript>();
+			intro.introScreen = Engine.Prefab(introScreen);
+			intro.titleCaptionM = Build.Material("titleCaption");
+			intro.companyNameM = Build.Material("companyName");
+			intro.gameNameM = Build.Material("gameName");
+		}
+
+		static void MenuScene()
+		{
+			Build.MainCamera();
+			Build.Button<PlayScript>("Play", 0, 3);
+			ResumeScript resume = Build.Button<ResumeScript>("Resume", 0, 2);
+			resume.enabledButtonMaterial = Build.Material("resumeEnabled");
+			resume.disabledButtonMaterial = Build.Material("resumeDisabled");
+			Build.Button<OpenHelpScene>("Help", 0, 1);
+			Build.Button<OpenAchievementScript>("Achievements", 0, 0);
+			Build.Button<OpenCredits>("Credits", 0, -1);
+			Build.Button<OpenDummyScene1>("Dummy1", 0, -2);
+			Build.Button<OpenDummyScene2>("Dummy2", 0, -3);
+		}
+	}
+}
