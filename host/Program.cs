@@ -154,7 +154,7 @@ namespace Host
 			return string.Format(Invariant, "({0:F2}, {1:F2}, {2:F2})", p.x, p.y, p.z);
 		}
 
-		/// <summary>The screen as text: the scene and time, then texts, clickable objects, sprites, GUI and sound.</summary>
+		/// <summary>The screen as text: the scene and time, then texts, objects with colliders, sprites, GUI and sound.</summary>
 		public static string Show()
 		{
 			StringBuilder s = new StringBuilder();
@@ -170,8 +170,9 @@ namespace Host
 				}
 			}
 			foreach (GameObject g in Engine.SceneObjects()) {
-				if (g.collider != null && g.collider.enabled) {
-					Renderer r = g.renderer;
+				Renderer r = g.renderer;
+				// Clickable objects, and objects that show though they no longer take clicks.
+				if (g.collider != null && (g.collider.enabled || (r != null && r.enabled))) {
 					string look = r == null ? "" : (!r.enabled ? " hidden" : (r.sharedMaterial == null ? "" : " " + r.sharedMaterial.name));
 					s.AppendLine("object " + g.name + " " + At(g.transform.position) + look);
 				}

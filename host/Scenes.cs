@@ -11,15 +11,15 @@ namespace Host
 			Engine.AddScene("IntroScene", IntroScene);
 			Engine.AddScene("scene1", Empty);
 			Engine.AddScene("MenuScene", MenuScene);
-			Engine.AddScene("LevelSelectionScene", Empty);
-			Engine.AddScene("MissionScene", Empty);
-			Engine.AddScene("LoadingLevelScene", Empty);
+			Engine.AddScene("LevelSelectionScene", LevelSelectionScene);
+			Engine.AddScene("MissionScene", MissionScene);
+			Engine.AddScene("LoadingLevelScene", LoadingLevelScene);
 			Engine.AddScene("LevelEndScene", Empty);
-			Engine.AddScene("Achievements", Empty);
-			Engine.AddScene("HelpScene", Empty);
-			Engine.AddScene("CreditScene", Empty);
-			Engine.AddScene("DummyScene1", Empty);
-			Engine.AddScene("DummyScene2", Empty);
+			Engine.AddScene("Achievements", Achievements);
+			Engine.AddScene("HelpScene", HelpScene);
+			Engine.AddScene("CreditScene", CreditScene);
+			Engine.AddScene("DummyScene1", DummyScene1);
+			Engine.AddScene("DummyScene2", DummyScene2);
 		}
 
 		static void Empty()
