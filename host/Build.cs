@@ -54,6 +54,12 @@ namespace Host
 			return Button(name, x, y, parent).AddComponent<T>();
 		}
 
+		/// <summary>Sets an inspector value by field name, as the editor does for numbered fields.</summary>
+		public static void Set(object target, string field, object value)
+		{
+			target.GetType().GetField(field).SetValue(target, value);
+		}
+
 		public static GUIText Text(string name, string text = "", Transform parent = null)
 		{
 			GUIText guiText = Object(name, 0, 0, parent).AddComponent<GUIText>();

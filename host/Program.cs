@@ -154,11 +154,15 @@ namespace Host
 			return string.Format(Invariant, "({0:F2}, {1:F2}, {2:F2})", p.x, p.y, p.z);
 		}
 
-		/// <summary>The screen as text: the scene and time, then texts, objects with colliders, sprites, GUI and sound.</summary>
+		/// <summary>The screen as text: the scene and time, the camera, then texts, objects with colliders, sprites, GUI and sound.</summary>
 		public static string Show()
 		{
 			StringBuilder s = new StringBuilder();
 			s.AppendLine(string.Format(Invariant, "scene {0} time {1:F2}", Application.loadedLevelName, Time.time));
+			Camera camera = Camera.main;
+			if (camera != null) {
+				s.AppendLine(string.Format(Invariant, "camera {0} size {1:F2}", At(camera.transform.position), camera.orthographicSize));
+			}
 			foreach (GameObject g in Engine.SceneObjects()) {
 				GUIText guiText = g.GetComponent<GUIText>();
 				if (guiText != null && guiText.enabled) {

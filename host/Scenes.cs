@@ -9,7 +9,7 @@ namespace Host
 		public static void Register()
 		{
 			Engine.AddScene("IntroScene", IntroScene);
-			Engine.AddScene("scene1", Empty);
+			Engine.AddScene("scene1", BattleScene);
 			Engine.AddScene("MenuScene", MenuScene);
 			Engine.AddScene("LevelSelectionScene", LevelSelectionScene);
 			Engine.AddScene("MissionScene", MissionScene);

@@ -131,6 +131,7 @@ public class Scene : MonoBehaviour
 		// if the user decides to resume a mission in progress
 		initiateSceneIfResumed();
 		initiateMemoryPools();
+		initiateWavePlayButton();
 		findBestPath();
 		
 		isInitialized = true;

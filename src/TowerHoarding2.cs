@@ -96,6 +96,7 @@ public class TowerHoarding2 : MonoBehaviour {
 		{
 			upgradeText1.renderer.enabled = isDisplay;
 			if(upgradeText2 != null) { upgradeText2.renderer.enabled = isDisplay; }
+			EnableOrDisableUpgrade();
 		}
 	}
 
