@@ -154,13 +154,14 @@ namespace Host
 				Build.Object("FT OuterCore", 0, 0, flame.transform).AddComponent<ParticleRenderer>().enabled = false;
 			}
 
-			float reach = type <= 15 ? 4 : type <= 18 ? 6 : 8;
+			// How far the bullets fly before they go back to the pool: guns and flames 2.5, canons 6, the rest farther.
+			float reach = type <= 15 ? 2.5f : type <= 18 ? 6 : 8;
 			GameObject range = Build.Object("Range", 0, 0, tower.transform);
 			range.AddComponent<Renderer>().material = Build.Material("range");
 			range.renderer.enabled = false;
 			Collider rangeCollider = range.AddComponent<Collider>();
 			rangeCollider.isTrigger = true;
-			rangeCollider.size = new Vector3(reach, reach, 1);
+			rangeCollider.size = new Vector3(2 * reach, 2 * reach, 1);
 			range.AddComponent<TowerRange>().parentCube = tower;
 
 			bool lastTier = type == 13 || type == 15 || type == 18 || type == 20 || type == 23 || type == 25 || type == 28;

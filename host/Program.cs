@@ -82,6 +82,7 @@ namespace Host
 					Engine.Frame();
 					Engine.Mouse(end, false);
 					Engine.Frame();
+					Engine.Frame();
 				}
 				break;
 			case "key":
