@@ -150,6 +150,11 @@ namespace Host
 			Engine.Touches();
 		}
 
+		static string PathOf(Transform t)
+		{
+			return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+		}
+
 		static string At(Vector3 p)
 		{
 			return string.Format(Invariant, "({0:F2}, {1:F2}, {2:F2})", p.x, p.y, p.z);
@@ -167,7 +172,7 @@ namespace Host
 			foreach (GameObject g in Engine.SceneObjects()) {
 				GUIText guiText = g.GetComponent<GUIText>();
 				if (guiText != null && guiText.enabled) {
-					s.AppendLine("text " + g.name + ": " + guiText.text.Replace("\n", " | "));
+					s.AppendLine("text " + PathOf(g.transform) + ": " + guiText.text.Replace("\n", " | "));
 				}
 				TextMesh textMesh = g.GetComponent<TextMesh>();
 				if (textMesh != null) {

@@ -14,7 +14,7 @@ namespace Host
 			Engine.AddScene("LevelSelectionScene", LevelSelectionScene);
 			Engine.AddScene("MissionScene", MissionScene);
 			Engine.AddScene("LoadingLevelScene", LoadingLevelScene);
-			Engine.AddScene("LevelEndScene", Empty);
+			Engine.AddScene("LevelEndScene", LevelEndScene);
 			Engine.AddScene("Achievements", Achievements);
 			Engine.AddScene("HelpScene", HelpScene);
 			Engine.AddScene("CreditScene", CreditScene);

@@ -95,6 +95,24 @@ public class RulesTests
 	}
 
 	[Fact]
+	public void OnlyWinningTheHighestUnlockedLevelUnlocksTheNext()
+	{
+		Game game = new Game();
+		GameState state = new GameState();
+		game.GetEventNotifier().RegisterListener(state);
+		game.unlockedLevel = 3;
+		game.selectedLevel = 2;
+		game.UnLockNextLevel();
+		Assert.Equal(3, game.unlockedLevel);
+		Assert.Equal(1, state.unlockedLevel);
+
+		game.selectedLevel = 3;
+		game.UnLockNextLevel();
+		Assert.Equal(4, game.unlockedLevel);
+		Assert.Equal(4, state.unlockedLevel);
+	}
+
+	[Fact]
 	public void GameStateSavedIsGameStateRestored()
 	{
 		Environment.SetEnvironmentVariable("PLAYER_PREFS", Path.GetTempFileName());

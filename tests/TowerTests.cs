@@ -85,20 +85,20 @@ public class TowerTests
 		Assert.Contains("object Range (-4.68, 1.73, 2.60) hidden", screens[1]);
 		Assert.Contains("object SellPlate (-3.78, 0.33, 2.60) hidden", screens[1]);
 
-		Assert.Contains("text Title1: MEDIUM GUN", screens[2]);
-		Assert.Contains("text Amount1: $500", screens[2]);
-		Assert.Contains("text Power1: POWER  6", screens[2]);
-		Assert.Contains("text Reload1: RELOAD 0.2 SEC", screens[2]);
-		Assert.Contains("text Title2: FLAME THROWER", screens[2]);
+		Assert.Contains("text UpgradePanel(Clone)/Title1: MEDIUM GUN", screens[2]);
+		Assert.Contains("text UpgradePanel(Clone)/Amount1: $500", screens[2]);
+		Assert.Contains("text UpgradePanel(Clone)/Power1: POWER  6", screens[2]);
+		Assert.Contains("text UpgradePanel(Clone)/Reload1: RELOAD 0.2 SEC", screens[2]);
+		Assert.Contains("text UpgradePanel(Clone)/Title2: FLAME THROWER", screens[2]);
 		Assert.Contains("object CrossBar2 ", screens[2]);
 		Assert.DoesNotContain("object CrossBar1 ", screens[2]);
 		Assert.Contains("object GunMedium_AlphaPrefab(Clone) (-4.68, 1.73, 2.60)", screens[3]);
 		Assert.DoesNotContain("GunBasic_AlphaPrefab", screens[3]);
-		Assert.DoesNotContain("Title1", screens[3]);
+		Assert.DoesNotContain("UpgradePanel", screens[3]);
 		Assert.Equal("$200", Cash(screens[3]));
 
-		Assert.Contains("text Title1: SELL", screens[4]);
-		Assert.Contains("text Amount1: $300", screens[4]);
+		Assert.Contains("text UpgradePanel(Clone)/Title1: SELL", screens[4]);
+		Assert.Contains("text UpgradePanel(Clone)/Amount1: $300", screens[4]);
 		Assert.DoesNotContain("AlphaPrefab", screens[5]);
 		Assert.Equal("$500", Cash(screens[5]));
 	}
