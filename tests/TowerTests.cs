@@ -102,4 +102,30 @@ public class TowerTests
 		Assert.DoesNotContain("AlphaPrefab", screens[5]);
 		Assert.Equal("$500", Cash(screens[5]));
 	}
+
+	[Fact]
+	public void EveryTowerTypeFightsWithItsOwnBullets()
+	{
+		// A saved mission on level 1 with one tower of each type beside the road, through wave 26 without losing a life.
+		string[] names = { "GUN_BASIC gunBasic", "GUN_MEDIUM gunMedium", "GUN_HEAVY gunHeavy", "FLAMETHROWER_MEDIUM flameThrowerMedium",
+			"FLAMETHROWER_HEAVY flameThrowerHeavy", "CANON_BASIC canonBasic", "CANON_MEDIUM canonMeidum", "CANON_HEAVY canonHeavy",
+			"BOMBER_MEDIUM bomberMedium", "BOMBER_HEAVY bomberHeavy", "ML_BASIC mlBasic", "ML_MEDIUM mlMedium", "ML_HEAVY mlHeavy",
+			"S2A_MEDIUM s2aMedium", "S2A_HEAVY s2aHeavy", "EMP_BASIC empBasic", "EMP_MEDIUM empMedium", "EMP_HEAVY empHeavy" };
+		string prefs = "HASDATATORESUME=1\nCURRENT_LEVEL=1\nDIFFICULTY=1\nWAVE_COUNT=25\nLIFE=15\nCASH=5000\n";
+		for (int i = 0; i < names.Length; i++) {
+			string[] key = names[i].Split(' ');
+			Vector2 cell = i < 15 ? new Vector2(2 + i, 8) : new Vector2(i == 15 ? 2 : i - 10, 6);
+			prefs += string.Format(System.Globalization.CultureInfo.InvariantCulture, "COUNTER_{0}=1\n{1}={2:R};{3:R};2.6\n",
+				key[0], key[1], (cell.x + 0.5f) * 1.335f - 13.36f, (cell.y + 0.5f) * 1.727f - 12.95f);
+		}
+		string file = HostRun.NewPrefs();
+		System.IO.File.WriteAllText(file, prefs);
+		string[] screens = HostRun.Screens(HostRun.Run("wait 12\nclick Resume\nwait 0.1\nshow\nwait 60\nshow\n", file));
+
+		Assert.Equal(18, Regex.Matches(screens[0], "object \\w+_AlphaPrefab\\(Clone\\)").Count);
+		Assert.Contains("text WaveCountDisplay: 26/30", screens[0]);
+		Assert.Contains("text WaveCountDisplay: 27/30", screens[1]);
+		Assert.Contains("text HealthDisplay: 15", screens[1]);
+		Assert.True(int.Parse(Cash(screens[1]).Substring(1)) > 5000);
+	}
 }

@@ -59,13 +59,6 @@ namespace UnityEngine
 			Vector3 c = transform.position + center;
 			return x >= c.x - size.x / 2 && x <= c.x + size.x / 2 && y >= c.y - size.y / 2 && y <= c.y + size.y / 2;
 		}
-
-		internal bool Overlaps(Collider other)
-		{
-			Vector3 a = transform.position + center;
-			Vector3 b = other.transform.position + other.center;
-			return System.Math.Abs(a.x - b.x) * 2 <= size.x + other.size.x && System.Math.Abs(a.y - b.y) * 2 <= size.y + other.size.y;
-		}
 	}
 
 	public class Texture : Object { }

@@ -328,10 +328,12 @@ namespace UnityEngine
 		static void Triggers()
 		{
 			List<Collider> colliders = new List<Collider>();
+			List<Vector3> centres = new List<Vector3>();
 			foreach (GameObject g in SceneObjects()) {
 				Collider c = g.collider;
 				if (c != null && c.enabled) {
 					colliders.Add(c);
+					centres.Add(g.transform.position + c.center);
 				}
 			}
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
@@ -339,7 +341,8 @@ namespace UnityEngine
 			for (int i = 0; i < colliders.Count; i++) {
 				for (int j = i + 1; j < colliders.Count; j++) {
 					Collider a = colliders[i], b = colliders[j];
-					if ((a.isTrigger || b.isTrigger) && a.Overlaps(b)) {
+					if ((a.isTrigger || b.isTrigger) && Math.Abs(centres[i].x - centres[j].x) * 2 <= a.size.x + b.size.x
+						&& Math.Abs(centres[i].y - centres[j].y) * 2 <= a.size.y + b.size.y) {
 						(Collider, Collider) pair = touching.Contains((b, a)) ? (b, a) : (a, b);
 						now.Add(pair);
 						calls.Add((pair.Item1, pair.Item2, touching.Contains(pair) ? "OnTriggerStay" : "OnTriggerEnter"));
