@@ -65,8 +65,7 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		public Color color = Color.white;
-		public Texture mainTexture;
+		public Color color = new Color(1, 1, 1, 1);
 		public Vector2 mainTextureOffset;
 
 		public Material() { }
@@ -75,7 +74,6 @@ namespace UnityEngine
 		{
 			name = source.name;
 			color = source.color;
-			mainTexture = source.mainTexture;
 			mainTextureOffset = source.mainTextureOffset;
 		}
 	}
@@ -142,10 +140,7 @@ namespace UnityEngine
 		public string text = "";
 	}
 
-	public class GUITexture : Behaviour
-	{
-		public Texture texture;
-	}
+	public class GUITexture : Behaviour { }
 
 	public class TextMesh : Component
 	{

@@ -67,9 +67,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public Vector3 point;
-		public float distance;
-
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
 	public static class Physics
@@ -86,7 +83,6 @@ namespace UnityEngine
 						RaycastHit hit = new RaycastHit();
 						hit.collider = c;
 						hit.point = new Vector3(ray.origin.x, ray.origin.y, g.transform.position.z);
-						hit.distance = z;
 						hits.Add(hit);
 					}
 				}
