@@ -22,11 +22,6 @@ namespace Host
 			Engine.AddScene("DummyScene2", DummyScene2);
 		}
 
-		static void Empty()
-		{
-			Build.MainCamera();
-		}
-
 		static void IntroScene()
 		{
 			GameObject game = new GameObject("Game");

@@ -6,20 +6,20 @@ using UnityEngine;
 /// </summary>
 public class Event
 {
-	public const int TOWER_ADDED = 1;
-	public const int TOWER_UPGRADED = 2;
-	public const int TOWER_REMOVED = 3;
-	public const int PATH_MODIFIED = 4;
-	public const int LEVEL_CHANGED = 5;
-	public const int DIFFICULTY = 6;
-	public const int LEVEL_UNLOCKED = 7;
-	public const int WAVE_CHANGED = 8;
-	public const int LIFE_LOST = 9;
-	public const int CASH_RECEIVED = 10;
-	public const int CASH_NONREDEEMABLE_RECEIVED = 11;
-	public const int BEST_SCORE_UPDATED = 12;
-	public const int MEDALS_EARNED = 13;
-	public const int SCENE_CONTROLLER_LOADED = 14;
+	public static int TOWER_ADDED = 1;
+	public static int TOWER_UPGRADED = 2;
+	public static int TOWER_REMOVED = 3;
+	public static int PATH_MODIFIED = 4;
+	public static int LEVEL_CHANGED = 5;
+	public static int DIFFICULTY = 6;
+	public static int LEVEL_UNLOCKED = 7;
+	public static int WAVE_CHANGED = 8;
+	public static int LIFE_LOST = 9;
+	public static int CASH_RECEIVED = 10;
+	public static int CASH_NONREDEEMABLE_RECEIVED = 11;
+	public static int BEST_SCORE_UPDATED = 12;
+	public static int MEDALS_EARNED = 13;
+	public static int SCENE_CONTROLLER_LOADED = 14;
 
 	public int type;
 	public int level;
