@@ -5,9 +5,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.CompilerServices;
-
-[assembly: InternalsVisibleTo("Host")]
 
 namespace UnityEngine
 {
@@ -31,7 +28,7 @@ namespace UnityEngine
 		internal static string sceneName = "";
 		internal static string pendingScene;
 
-		public static int frame;
+		static int frame;
 		/// <summary>What OnGUI drew in the last frame.</summary>
 		public static List<string> drawn = new List<string>();
 
