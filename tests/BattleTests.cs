@@ -32,35 +32,29 @@ public class BattleTests
 
 	static float Number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
 
-	static string Text(string screen, string name)
-	{
-		Match m = Regex.Match(screen, "text " + name + ": (.*)");
-		return m.Success ? m.Groups[1].Value : null;
-	}
-
 	[Fact]
 	public void LevelOneWaitsForTheOverlayOtherLevelsStartAtOnceWithTheirDifficulty()
 	{
 		string[] screens = HostRun.Screens(HostRun.Run(NewGame(1, "Easy") + "wait 0.1\nshow\nclick SceneInitializer\nshow\nwait 1\nshow\nwait 15\nshow\n"));
 		Assert.Contains("object SceneInitializer (0.00, 0.00, -1.00) SceneInitializer", screens[0]);
-		Assert.Null(Text(screens[0], "HealthDisplay"));
+		Assert.Null(HostRun.Text(screens[0], "HealthDisplay"));
 		Assert.DoesNotContain("SceneInitializer", screens[1]);
-		Assert.Equal("15", Text(screens[1], "Timer"));
-		Assert.Equal("15", Text(screens[1], "HealthDisplay"));
-		Assert.Equal("$800", Text(screens[1], "CashDisplay"));
-		Assert.Equal("1/30", Text(screens[1], "WaveCountDisplay"));
+		Assert.Equal("15", HostRun.Text(screens[1], "Timer"));
+		Assert.Equal("15", HostRun.Text(screens[1], "HealthDisplay"));
+		Assert.Equal("$800", HostRun.Text(screens[1], "CashDisplay"));
+		Assert.Equal("1/30", HostRun.Text(screens[1], "WaveCountDisplay"));
 		Assert.Contains("audio SceneController: tick", screens[1]);
-		Assert.Equal("14", Text(screens[2], "Timer"));
-		Assert.Null(Text(screens[3], "Timer"));
+		Assert.Equal("14", HostRun.Text(screens[2], "Timer"));
+		Assert.Null(HostRun.Text(screens[3], "Timer"));
 		Assert.NotEmpty(Enemies(screens[3]));
 
 		string medium = HostRun.Run(NewGame(2, "Medium") + "wait 0.1\nshow\n");
 		Assert.DoesNotContain("SceneInitializer", medium);
-		Assert.Equal("20", Text(medium, "HealthDisplay"));
-		Assert.Equal("1/50", Text(medium, "WaveCountDisplay"));
+		Assert.Equal("20", HostRun.Text(medium, "HealthDisplay"));
+		Assert.Equal("1/50", HostRun.Text(medium, "WaveCountDisplay"));
 		string hard = HostRun.Run(NewGame(3, "Hard") + "wait 0.1\nshow\n");
-		Assert.Equal("25", Text(hard, "HealthDisplay"));
-		Assert.Equal("1/80", Text(hard, "WaveCountDisplay"));
+		Assert.Equal("25", HostRun.Text(hard, "HealthDisplay"));
+		Assert.Equal("1/80", HostRun.Text(hard, "WaveCountDisplay"));
 	}
 
 	[Fact]
@@ -68,10 +62,10 @@ public class BattleTests
 	{
 		string[] screens = HostRun.Screens(HostRun.Run(NewGame(2, "Easy") + "wait 2.5\nshow\nclick PauseButton\nwait 5\nshow\nclick PauseButton\nwait 0.2\nshow\n"));
 		// The second under way when the pause comes still runs out; then the count holds.
-		int before = int.Parse(Text(screens[0], "Timer"));
-		Assert.Null(Text(screens[1], "Timer"));
+		int before = int.Parse(HostRun.Text(screens[0], "Timer"));
+		Assert.Null(HostRun.Text(screens[1], "Timer"));
 		Assert.Empty(Enemies(screens[1]));
-		Assert.Equal((before - 1).ToString(), Text(screens[2], "Timer"));
+		Assert.Equal((before - 1).ToString(), HostRun.Text(screens[2], "Timer"));
 	}
 
 	[Fact]
@@ -97,8 +91,8 @@ public class BattleTests
 		Assert.Contains(sprites, m => m.Groups[1].Value == "0.00");
 		Assert.Contains(sprites, m => m.Groups[1].Value == "0.75");
 		Assert.Contains(sprites, m => m.Groups[1].Value == "0.25");
-		string escaped = screens.First(s => Text(s, "HealthDisplay") != "15");
-		Assert.Equal("14", Text(escaped, "HealthDisplay"));
+		string escaped = screens.First(s => HostRun.Text(s, "HealthDisplay") != "15");
+		Assert.Equal("14", HostRun.Text(escaped, "HealthDisplay"));
 		Assert.Contains("audio SceneController: alarm", escaped);
 	}
 
@@ -108,16 +102,16 @@ public class BattleTests
 		string prefs = HostRun.NewPrefs();
 		string[] screens = HostRun.Screens(HostRun.Run(NewGame(2, "Easy") + "wait 16\n" + string.Concat(Enumerable.Repeat("wait 1\nshow\n", 40)), prefs));
 
-		int second = Array.FindIndex(screens, s => Text(s, "WaveCountDisplay") == "2/30");
+		int second = Array.FindIndex(screens, s => HostRun.Text(s, "WaveCountDisplay") == "2/30");
 		Assert.True(second > 0);
 		Assert.Empty(Enemies(screens[second]));
 		Assert.Contains(screens.Skip(second), s => Enemies(s).Count > 0);
 		string saved = File.ReadAllText(prefs);
 		string last = screens[screens.Length - 1];
-		Assert.Contains("WAVE_COUNT=" + (int.Parse(Text(last, "WaveCountDisplay").Split('/')[0]) - 1), saved);
+		Assert.Contains("WAVE_COUNT=" + (int.Parse(HostRun.Text(last, "WaveCountDisplay").Split('/')[0]) - 1), saved);
 		Assert.Contains("HASDATATORESUME=1", saved);
 		Assert.Contains("CURRENT_LEVEL=2", saved);
-		Assert.Contains("LIFE=" + Text(last, "HealthDisplay"), saved);
+		Assert.Contains("LIFE=" + HostRun.Text(last, "HealthDisplay"), saved);
 	}
 
 	[Fact]
@@ -127,7 +121,7 @@ public class BattleTests
 		string[] screens = HostRun.Screens(HostRun.Run(NewGame(1, "Easy") + "click SceneInitializer\nwait 100\nshow\nwait 40\nshow\n", prefs));
 
 		Assert.StartsWith("scene1", screens[0]);
-		Assert.True(int.Parse(Text(screens[0], "HealthDisplay")) < 15);
+		Assert.True(int.Parse(HostRun.Text(screens[0], "HealthDisplay")) < 15);
 		Assert.StartsWith("LevelEndScene", screens[1]);
 		Assert.Contains("HASDATATORESUME=0", File.ReadAllText(prefs));
 	}
@@ -172,11 +166,11 @@ public class BattleTests
 		Assert.DoesNotContain("audio Game", screens[2]);
 		Assert.NotEqual(Enemies(screens[1]), Enemies(screens[2]));
 		Assert.DoesNotContain("object Settings", screens[3]);
-		Assert.NotEqual("1/30", Text(screens[4], "WaveCountDisplay"));
+		Assert.NotEqual("1/30", HostRun.Text(screens[4], "WaveCountDisplay"));
 		Assert.StartsWith("scene1", screens[5]);
-		Assert.Equal("1/30", Text(screens[5], "WaveCountDisplay"));
-		Assert.Equal("15", Text(screens[5], "HealthDisplay"));
-		Assert.Equal("$800", Text(screens[5], "CashDisplay"));
+		Assert.Equal("1/30", HostRun.Text(screens[5], "WaveCountDisplay"));
+		Assert.Equal("15", HostRun.Text(screens[5], "HealthDisplay"));
+		Assert.Equal("$800", HostRun.Text(screens[5], "CashDisplay"));
 		Assert.StartsWith("MenuScene", screens[6]);
 	}
 

@@ -1,18 +1,12 @@
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 /// <summary>The mission's end and resuming a saved mission, run through the host with saved preferences.</summary>
 public class EndTests
 {
-	/// <summary>Float arrays as PlayerPrefsX keeps them: x, y, z of each tower.</summary>
-	static string Cells(params int[][] cells)
-	{
-		return string.Join(";", cells.Select(c => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:R};{1:R};2.6",
-			(c[0] + 0.5f) * 1.335f - 13.36f, (c[1] + 0.5f) * 1.727f - 12.95f)));
-	}
-
 	static string Prefs(string lines)
 	{
 		string prefs = HostRun.NewPrefs();
@@ -46,13 +40,13 @@ public class EndTests
 	{
 		// Level 3 on easy at its last wave, with flame throwers along the road and anti-aircraft towers by the exit.
 		string prefs = Prefs("HASDATATORESUME=1 CURRENT_LEVEL=3 UNLOCKED_LEVEL=3 DIFFICULTY=1 WAVE_COUNT=29 LIFE=15 CASH=5000 MEDALS_EARNED_L3=1"
-			+ " COUNTER_FLAMETHROWER_HEAVY=4 flameThrowerHeavy=" + Cells(new[] { 9, 7 }, new[] { 10, 7 }, new[] { 11, 7 }, new[] { 14, 7 })
-			+ " COUNTER_S2A_HEAVY=2 s2aHeavy=" + Cells(new[] { 18, 7 }, new[] { 18, 5 }));
+			+ " COUNTER_FLAMETHROWER_HEAVY=4 flameThrowerHeavy=" + HostRun.Cells(new Vector2(9, 7), new Vector2(10, 7), new Vector2(11, 7), new Vector2(14, 7))
+			+ " COUNTER_S2A_HEAVY=2 s2aHeavy=" + HostRun.Cells(new Vector2(18, 7), new Vector2(18, 5)));
 		string run = "wait 12\nclick Resume\nwait 0.1\nshow\n" + string.Concat(Enumerable.Repeat("wait 1\nshow\n", 56))
 			+ "click MainMenu\nclick Play\nshow\nclick Level3\nshow\n";
 		string[] screens = HostRun.Screens(HostRun.Run(run, prefs));
 
-		Assert.Equal("30/30", Regex.Match(screens[0], "text WaveCountDisplay: (.*)").Groups[1].Value);
+		Assert.Equal("30/30", HostRun.Text(screens[0], "WaveCountDisplay"));
 		Assert.Equal(4, BattleTests.Positions(screens[0], "FT_Heavy_AlphaPrefab").Count);
 		// The aircraft fly straight across, whatever the road does.
 		var aircraft = screens.SelectMany(s => BattleTests.Positions(s, "Enemy9_prefab")).ToList();
@@ -62,8 +56,8 @@ public class EndTests
 		string end = screens[screens.Length - 3];
 		Assert.StartsWith("LevelEndScene", end);
 		Assert.Contains("text MissionStatus: Mission Accomplished", end);
-		int win = int.Parse(Regex.Match(end, "text WinPoints/Value: (\\d+)").Groups[1].Value);
-		int life = int.Parse(Regex.Match(end, "text LifeBonus/Value: (\\d+)").Groups[1].Value);
+		int win = int.Parse(HostRun.Text(end, "WinPoints/Value"));
+		int life = int.Parse(HostRun.Text(end, "LifeBonus/Value"));
 		Assert.True(win > 0);
 		Assert.Equal((int)(win * 0.1f) * 15, life);
 		Assert.Contains("text TotalPoints/Value: " + (win + life), end);
@@ -89,8 +83,8 @@ public class EndTests
 			+ "wait 73\nshow\nquit\n";
 		string played = HostRun.Run(first, prefs);
 		Assert.Contains("text WaveCountDisplay: 4/30", played);
-		string lives = Regex.Match(played, "text HealthDisplay: (.*)").Groups[1].Value;
-		string cash = Regex.Match(played, "text CashDisplay: (.*)").Groups[1].Value;
+		string lives = HostRun.Text(played, "HealthDisplay");
+		string cash = HostRun.Text(played, "CashDisplay");
 
 		string[] screens = HostRun.Screens(HostRun.Run("wait 12\nshow\nclick Resume\nwait 0.1\nshow\n", prefs));
 		Assert.Contains("object Resume (0.00, 2.00, 0.00) resumeEnabled", screens[0]);

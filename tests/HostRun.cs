@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
+using UnityEngine;
 
 /// <summary>Runs the host program as a user would: commands on standard input, the screen on standard output.</summary>
 static class HostRun
@@ -51,5 +54,24 @@ static class HostRun
 	public static string[] Screens(string output)
 	{
 		return output.Split(new[] { "scene " }, StringSplitOptions.RemoveEmptyEntries);
+	}
+
+	/// <summary>The text a screen shows on the named object, or null.</summary>
+	public static string Text(string screen, string name)
+	{
+		Match m = Regex.Match(screen, "text " + Regex.Escape(name) + ": (.*)");
+		return m.Success ? m.Groups[1].Value : null;
+	}
+
+	/// <summary>Tower positions as GameState saves them (PlayerPrefsX floats x;y;z), at the centres of grid cells.</summary>
+	public static string Cells(params Vector2[] cells)
+	{
+		Radar radar = new Radar();
+		string[] parts = new string[cells.Length];
+		for (int i = 0; i < cells.Length; i++) {
+			Vector2 native = radar.ConvertFromGenericToNative(cells[i]);
+			parts[i] = string.Format(CultureInfo.InvariantCulture, "{0:R};{1:R};{2:R}", native.x, native.y, Radar.TOWER_Z_LOC);
+		}
+		return string.Join(";", parts);
 	}
 }

@@ -10,7 +10,7 @@ public class TowerTests
 
 	static string Cash(string screen)
 	{
-		return Regex.Match(screen, "text CashDisplay: (.*)").Groups[1].Value;
+		return HostRun.Text(screen, "CashDisplay");
 	}
 
 	[Fact]
@@ -46,7 +46,7 @@ public class TowerTests
 		Assert.Contains("sprite BigExplosion(Clone)", screens[0]);
 		Assert.Matches("text PriceDisplay\\(Clone\\) \\(-?[\\d.]+, [\\d.]+, 2.80\\): \\$20", screens[0]);
 		Assert.Equal("$540", Cash(screens[0]));
-		Assert.Equal("15", Regex.Match(screens[0], "text HealthDisplay: (.*)").Groups[1].Value);
+		Assert.Equal("15", HostRun.Text(screens[0], "HealthDisplay"));
 		Assert.Contains("text PriceDisplay(Clone) (-0.46, 0.80, 2.80): $60", screens[1]);
 		Assert.Equal("$600", Cash(screens[1]));
 	}
@@ -115,8 +115,7 @@ public class TowerTests
 		for (int i = 0; i < names.Length; i++) {
 			string[] key = names[i].Split(' ');
 			Vector2 cell = i < 15 ? new Vector2(2 + i, 8) : new Vector2(i == 15 ? 2 : i - 10, 6);
-			prefs += string.Format(System.Globalization.CultureInfo.InvariantCulture, "COUNTER_{0}=1\n{1}={2:R};{3:R};2.6\n",
-				key[0], key[1], (cell.x + 0.5f) * 1.335f - 13.36f, (cell.y + 0.5f) * 1.727f - 12.95f);
+			prefs += "COUNTER_" + key[0] + "=1\n" + key[1] + "=" + HostRun.Cells(cell) + "\n";
 		}
 		string file = HostRun.NewPrefs();
 		System.IO.File.WriteAllText(file, prefs);

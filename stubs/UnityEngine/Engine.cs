@@ -70,7 +70,7 @@ namespace UnityEngine
 		{
 			if (building) {
 				waiting.Add(c);
-			} else if (!c.gameObject.isAsset) {
+			} else {
 				Wake(c);
 			}
 		}
