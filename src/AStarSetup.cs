@@ -97,8 +97,8 @@ public class AStarSetup
 		{
 			iStartLoc = startLoc;
 			iTargetLoc = targetLoc;
-			battleField[(int)iTargetLoc.x, (int)iTargetLoc.y].isTargetNode = true;
 		}
+		battleField[(int)targetLoc.x, (int)targetLoc.y].isTargetNode = true;
 		
         aStar.FindPath(battleField[(int)startLoc.x, (int)startLoc.y], battleField[(int)targetLoc.x, (int)targetLoc.y]);
 
@@ -217,7 +217,7 @@ public class AStarSetup
     }
 
     /// <summary>
-    /// Clears the previous path data (parents) in all the nodes.
+    /// Clears the previous path data (parents and the target flag) in all the nodes.
     /// </summary>
     public void ResetBattleField()
     {
@@ -230,6 +230,7 @@ public class AStarSetup
             {
                 Node n = battleField[i, j];
                 n.parent = null;
+                n.isTargetNode = false;
             }
         }
     }

@@ -195,6 +195,7 @@ public class Bullet : MonoBehaviour {
             gameObject.renderer.enabled = true;  
         }  
         gameObject.collider.enabled = true;  
+        gameObject.GetComponent<TrailRenderer>().enabled = true;  
           
         if(audio != null) {  
             audio.Play();  

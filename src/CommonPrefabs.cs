@@ -24,14 +24,14 @@ public class CommonPrefabs : MonoBehaviour {
 	
 	private static bool isInvoked = false;
 	/// <summary>
-	/// Until some instance runs Start, GetInstance returns this placeholder, whose prefab fields
+	/// Until some instance runs Awake, GetInstance returns this placeholder, whose prefab fields
 	/// are unset.
 	/// </summary>
 	private static CommonPrefabs instance = new CommonPrefabs();
 	
 	// Use this for initialization
-	void Start () {
-		// Only the first instance to start is kept; later copies never replace it, even after it
+	void Awake () {
+		// Only the first instance to wake is kept; later copies never replace it, even after it
 		// is destroyed.
 		if(!isInvoked){
 			isInvoked = true;

@@ -90,15 +90,14 @@ public class FastForwardButton : MonoBehaviour {
 		isFastForwardInProgress = !isFastForwardInProgress;
 	}
 
-	/// <summary>
-	/// Does not touch Bullet, so bullet speed-up is left as it was.
-	/// </summary>
 	public static void Reset() {
 		isFastForwardInProgress = false;
 		Enemy.fastForwardFactor = 1.0f;
 		Tower.fire_interval_factor = 1.0f;
 
 		WaveController.fastForwardFactor = 1.0f;
+
+		Bullet.EnableFastForward2x(false);
 	}
 
 	private Camera FindCamera() {

@@ -123,7 +123,7 @@ public class Radar : EventListener
 		int y = (int)genericLocation.y;
 
 		//Bug fix out of bound
-		if(x < battleField.GetLength(0) && y < battleField.GetLength(1) ) {
+		if(x >= 0 && y >= 0 && x < battleField.GetLength(0) && y < battleField.GetLength(1) ) {
 			if (battleField [x, y].isWalkable == false) {
 				isNonWalkable = true;
 			}
@@ -152,7 +152,7 @@ public class Radar : EventListener
 		int y = (int)genericLocation.y;
 		
 		//Bug fix out of bound
-		if(x < battleField.GetLength(0) && y < battleField.GetLength(1) ) {
+		if(x >= 0 && y >= 0 && x < battleField.GetLength(0) && y < battleField.GetLength(1) ) {
 			battleField [x, y].isWalkable = false;
 		}
 	}

@@ -23,6 +23,8 @@ public class RulesTests
 	public void PathOnLevelOneGoesRoundTheHousesUntilTowersCloseTheWay()
 	{
 		Radar radar = LevelOneRadar();
+		// A search to another cell first leaves no mark on the next one.
+		radar.FindBestPath(radar.startLoc, radar.ConvertFromGenericToNative(new Vector2(5, 7)), false);
 		Vector2[] path = radar.FindBestPath(false);
 
 		Assert.NotNull(path);
@@ -42,6 +44,38 @@ public class RulesTests
 		}
 		Assert.Null(radar.FindBestPath(true));
 		Assert.Same(path, radar.GetBestPath());
+		Assert.False(radar.IsNonWalkable(new Vector2(-13.4f, -13f)));
+	}
+
+	[Fact]
+	public void TowerPrefabsAreHeldBeforeAnyScriptStarts()
+	{
+		// Scene asks for them from whichever object starts first.
+		CommonPrefabs prefabs = new GameObject("CommonPrefabs").AddComponent<CommonPrefabs>();
+		prefabs.gunBasic = Engine.Prefab(new GameObject("GunBasic_AlphaPrefab"));
+		Assert.Same(prefabs.gunBasic, CommonPrefabs.GetInstance().gunBasic);
+	}
+
+	[Fact]
+	public void APooledMissileFliesAgainWithItsTrailAndAtNormalPaceOnceFastForwardIsReset()
+	{
+		GameObject prefab = new GameObject("Bullet_ml_prefab");
+		prefab.AddComponent<Collider>();
+		prefab.AddComponent<Bullet>();
+		prefab.AddComponent<Renderer>();
+		prefab.AddComponent<TrailRenderer>();
+		BulletPool pool = new GameObject("SceneController").AddComponent<BulletPool>();
+		pool.bullet_type21 = Engine.Prefab(prefab);
+
+		GameObject missile = pool.Pull(Tower.TYPE21, Vector3.zero, Vector3.right, null);
+		missile.GetComponent<Bullet>().PushBackToPool(false);
+		// A click on FastForwardButton, then a restart's ScoreBoard.Reset.
+		Bullet.EnableFastForward2x(true);
+		FastForwardButton.Reset();
+		Assert.Same(missile, pool.Pull(Tower.TYPE21, Vector3.zero, Vector3.right, null));
+		Assert.True(missile.GetComponent<TrailRenderer>().enabled);
+		Engine.Frame();
+		Assert.Equal(8 * Time.deltaTime, missile.transform.position.x, 4);
 	}
 
 	[Fact]
