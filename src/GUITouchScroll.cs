@@ -52,7 +52,11 @@ public class GUITouchScroll : MonoBehaviour {
 			// height 200, only rows 2 to 6 are drawn.
 			if(currRow.yMax >= scrollPosition.y && currRow.yMin <= scrollPosition.y+scrollViewPort.height) 
 			{
+				// Laid out inside the row's own rect, so a row keeps its place when the rows above are
+				// skipped.
+				GUILayout.BeginArea(currRow);
 				DisplayAchievement (i + " Winner", "Finish any map.", "icon1");
+				GUILayout.EndArea();
 			}
 			currRow.y += rowSize.y;
 		}

@@ -225,7 +225,8 @@ public class ScoreDisplay : MonoBehaviour {
 
 		} else if(winPoints > 100 && valueToDisplay < lifeBonus) {
 			if(tempValue == 0) {
-				tempValue = lifeBonus/divisionFactor;
+				// At least 1, so a bonus under divisionFactor still counts up.
+				tempValue = Mathf.Max(1, lifeBonus/divisionFactor);
 			}
 			valueToDisplay = valueToDisplay + tempValue;
 			lifeBonusGT.text = valueToDisplay.ToString();

@@ -48,6 +48,7 @@ public class TestCatapultMovement : MonoBehaviour
         {
             // t grows per frame rather than per second, so speed follows frame rate.
             t += 0.01f;
+            yDist += 0.01f;
             // Lerp restarts from the current position each frame, so each step covers a growing
             // share of what remains. At t≥1 it lands on endPos.
             startPos = transform.position;
@@ -58,6 +59,7 @@ public class TestCatapultMovement : MonoBehaviour
             if (yDist >= 1f && !hasReachedMidPoint)
             {
                 yDist = 0;
+                t = 0;
                 hasReachedMidPoint = true;
                 endPos = target;
             }

@@ -77,7 +77,8 @@ public class TowerRange : MonoBehaviour {
 		if(lockedEnemyGameObject == collider.gameObject) { lockedEnemyGameObject = null; }
 		if(enemiesInRange.Count > 0) { enemiesInRange.Remove(collider.gameObject); }
 
-		ToggleFlamesIfRequired(false);
+		// The flames stay on while the tower still has an enemy locked.
+		ToggleFlamesIfRequired(lockedEnemyGameObject != null);
 	}
 
 	private void RepeatFire (GameObject enemyGameObject)

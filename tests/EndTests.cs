@@ -39,9 +39,10 @@ public class EndTests
 	public void WinningTheLastWaveScoresAwardsMedalsUnlocksTheNextLevelAndKeepsTheBest()
 	{
 		// Level 3 on easy at its last wave, with flame throwers along the road and anti-aircraft towers by the exit.
-		string prefs = Prefs("HASDATATORESUME=1 CURRENT_LEVEL=3 UNLOCKED_LEVEL=3 DIFFICULTY=1 WAVE_COUNT=29 LIFE=15 CASH=5000 MEDALS_EARNED_L3=1"
+		string saved = "HASDATATORESUME=1 CURRENT_LEVEL=3 UNLOCKED_LEVEL=3 DIFFICULTY=1 WAVE_COUNT=29 LIFE=15 CASH=5000 MEDALS_EARNED_L3=1"
 			+ " COUNTER_FLAMETHROWER_HEAVY=4 flameThrowerHeavy=" + HostRun.Cells(new Vector2(9, 7), new Vector2(10, 7), new Vector2(11, 7), new Vector2(14, 7))
-			+ " COUNTER_S2A_HEAVY=2 s2aHeavy=" + HostRun.Cells(new Vector2(18, 7), new Vector2(18, 5)));
+			+ " COUNTER_S2A_HEAVY=2 s2aHeavy=" + HostRun.Cells(new Vector2(18, 7), new Vector2(18, 5));
+		string prefs = Prefs(saved);
 		string run = "wait 12\nclick Resume\nwait 0.1\nshow\n" + string.Concat(Enumerable.Repeat("wait 1\nshow\n", 56))
 			+ "click MainMenu\nclick Play\nshow\nclick Level3\nshow\n";
 		string[] screens = HostRun.Screens(HostRun.Run(run, prefs));
@@ -73,6 +74,12 @@ public class EndTests
 		Assert.Contains("object Resume (0.00, 2.00, 0.00) resumeDisabled", again);
 		Assert.Contains("text BestScoreValue: " + (win + life), again);
 		Assert.Contains("text MedalsValue: 4", again);
+
+		// With one life left the life bonus is under 50 and still counts up to the total.
+		string oneLife = HostRun.Run("wait 12\nclick Resume\nwait 67\nshow\n", Prefs(saved.Replace("LIFE=15", "LIFE=1 CASH_NONREDEEMABLE=1000")));
+		win = int.Parse(HostRun.Text(oneLife, "WinPoints/Value"));
+		Assert.True(win > 100);
+		Assert.Contains("text TotalPoints/Value: " + (win + (int)(win * 0.1f)), oneLife);
 	}
 
 	[Fact]

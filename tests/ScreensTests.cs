@@ -73,7 +73,7 @@ public class ScreensTests
 	[Fact]
 	public void TestScenesRunTheirScripts()
 	{
-		string[] screens = HostRun.Screens(HostRun.Run(ToMenu + "click Dummy1\nwait 1\nshow\nclick MainMenu\nclick Dummy2\nkey F 0.1\nwait 1\nshow\nclick Level1Selector\nshow\n"));
+		string[] screens = HostRun.Screens(HostRun.Run(ToMenu + "click Dummy1\nwait 1\nshow\nclick MainMenu\nclick Dummy2\nkey F 0.1\nwait 1\nshow\nwait 4\nshow\nclick Level1Selector\nshow\n"));
 
 		Assert.Contains("text Objectives: The Green Ridge", screens[0]);
 		Assert.Contains("sprite Rotating (-3.00, 2.00, 0.00) uv (0.00, 0.00)", screens[0]);
@@ -83,6 +83,8 @@ public class ScreensTests
 		Assert.Contains("object Temp2 (3.00, 1.12, 0.00)", screens[1]);
 		Assert.Contains("gui window Medal of Honour", screens[1]);
 		Assert.Equal(15, screens[1].Split('\n').Count(line => line.StartsWith("gui box")));
-		Assert.StartsWith("scene1", screens[2]);
+		// From the apex the spheres go on to man2, and are gone once there.
+		Assert.DoesNotContain("Sphere(Clone)", screens[2]);
+		Assert.StartsWith("scene1", screens[3]);
 	}
 }

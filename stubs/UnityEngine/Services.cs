@@ -131,6 +131,8 @@ namespace UnityEngine
 		public static void EndHorizontal() { }
 		public static void BeginVertical() { }
 		public static void EndVertical() { }
+		public static void BeginArea(Rect screenRect) { }
+		public static void EndArea() { }
 	}
 
 	/// <summary>Preferences kept in one KEY=VALUE text file: $PLAYER_PREFS, else PlayerPrefs.txt here.</summary>
