@@ -86,9 +86,7 @@ public class AchievementDisplay : MonoBehaviour
 				float frameVelocity = Mathf.Lerp(scrollVelocity, 0.0f, t);
 				scrollPosition.y += frameVelocity * Time.deltaTime;
 				
-				// Compared against inertiaDuration rather than 1, so with 0.5 the glide stops at
-				// half of its easing curve.
-				if(t >= inertiaDuration) {
+				if(t >= 1) {
 					scrollVelocity = 0.0f;
 				}
 			}

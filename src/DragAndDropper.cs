@@ -183,6 +183,8 @@ public class DragAndDropper : MonoBehaviour {
             // drag makes a new one.
             if (gunPrefabClone == null) {
                 gunPrefabClone = (GameObject)Instantiate(gameObjectToDrag, worldPoint, Quaternion.Euler(0, 0, 0));
+                // A new clone is always checked, even where the last drag ended.
+                prevPos = new Vector3(-99f, -99f, -99f);
             }
             gunPrefabClone.transform.rotation = Quaternion.Euler(0, 0, 180);
             EnableRange();

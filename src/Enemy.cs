@@ -475,7 +475,7 @@ public class Enemy : MonoBehaviour,EventListener {
 		}
 		else if(pathIndex == pathSize-1)
 		{
-			startPos=endPos;
+			startPos=new Vector2(path[pathIndex].x+distanceToCenterOfBlock_width,path[pathIndex].y+distanceToCenterOfBlock_height*2);
 			endPos=new Vector2(startPos.x+2,startPos.y);
 			MoveThroughLerp();
 		}
@@ -762,7 +762,8 @@ public class Enemy : MonoBehaviour,EventListener {
 	{
 		if(!isKilled)
 		{
-			StartCoroutine(PlayAlarmSound());
+			// Run by the scene, since this unit is destroyed before the alarm is stopped.
+			Scene.GetScene().StartCoroutine(PlayAlarmSound());
 			isKilled=true;
 			// Counts one escape toward the lives total.
 			ScoreBoard.tempLife++;

@@ -359,18 +359,18 @@ public class GameState : MonoBehaviour, EventListener
 	}
 	
 	/// <summary>
-	/// Packs entries 0 through arraySize inclusive, so arraySize+1 vectors become (arraySize+1)*3
-	/// floats in x, y, z order. Example: a counter of 2 gives 9 floats. A counter of 0 returns
-	/// null, and then nothing is written under that key.
+	/// Packs the first arraySize entries into arraySize*3 floats in x, y, z order. Example: a
+	/// counter of 2 gives 6 floats. A counter of 0 returns null, and then nothing is written under
+	/// that key.
 	/// </summary>
 	float [] ConvertToFloatArray(Vector3[] vector3Array, int arraySize) {
 		float[] floatArray= null;
 		
 		if(arraySize > 0) {
-			floatArray = new float[(arraySize+1)*3];
+			floatArray = new float[arraySize*3];
 			
 			int j=0;
-			for(int i=0; i<=arraySize; i++) {
+			for(int i=0; i<arraySize; i++) {
 				floatArray[j++] = vector3Array[i].x;
 				floatArray[j++] = vector3Array[i].y;
 				floatArray[j++] = vector3Array[i].z;

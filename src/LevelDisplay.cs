@@ -35,13 +35,12 @@ public class LevelDisplay : MonoBehaviour {
 		{
 			isThisLevelUnlocked = true;
 			renderer.material = enabledMaterial;
+			collider.enabled = true;
 		}
 		else
 		{
 			isThisLevelUnlocked = false;
 			renderer.material = disabledMaterial;
-			// The collider is never switched back on here, so a level unlocked while this scene is
-			// open still cannot be clicked.
 			collider.enabled = false;
 		}
 	}

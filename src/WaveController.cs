@@ -281,7 +281,7 @@ public class WaveController : MonoBehaviour
 			   float aircraftWaitSecs = 7;
 			   if(waveNumber < 40)
 				  aircraftWaitSecs = 7;
-			   else if(waveNumber > 40 && waveNumber < 50)
+			   else if(waveNumber > 40 && waveNumber <= 50)
 				  aircraftWaitSecs = 11;
 			   else if(waveNumber > 50)
 				  aircraftWaitSecs = 15;
