@@ -8,7 +8,7 @@ public class BestScoreDisplay : MonoBehaviour
 		GameObject gameObject= GameObject.Find("Game");
 		Game game = gameObject.GetComponent<Game>();
 		
-		int bestScore = game.bestScoreHodler.GetBestScore(game.selectedLevel);
+		int bestScore = game.bestScoreHolder.GetBestScore(game.selectedLevel);
 		int rating = game.medalsHolder.GetMedalRating(game.selectedLevel);
 		
 		GameObject bestScoreValue = GameObject.Find("BestScoreValue");

@@ -13,7 +13,7 @@ public class Game : MonoBehaviour
 	public string levelStatus = "Start";
 	public int difficultyLevel = Common.DIFFICULTY_EASY;
 
-	public BestScoreHolder bestScoreHodler = new BestScoreHolder();
+	public BestScoreHolder bestScoreHolder = new BestScoreHolder();
 
 	public MedalsHolder medalsHolder = new MedalsHolder ();
 
@@ -47,7 +47,7 @@ public class Game : MonoBehaviour
 
 	private void LoadPoints ()
 	{
-		bestScoreHodler = GameState.GetInstance ().bestScoreHolder;
+		bestScoreHolder = GameState.GetInstance ().bestScoreHolder;
 		medalsHolder = GameState.GetInstance ().medalsHolder;
 	}
 

@@ -341,11 +341,11 @@ public class ScoreDisplay : MonoBehaviour {
 	
 	private void UpdateBestScore(int totalPoints, int level) {
 		
-		int bestScore = game.bestScoreHodler.GetBestScore(level);
+		int bestScore = game.bestScoreHolder.GetBestScore(level);
 				
 		// Only a strictly higher total replaces the stored score and raises the notification.
 		if(bestScore < totalPoints) {
-			game.bestScoreHodler.UpdateBestScore(totalPoints, level);
+			game.bestScoreHolder.UpdateBestScore(totalPoints, level);
 			
 			NotifyEvent(Event.BEST_SCORE_UPDATED, totalPoints, level);
 			
