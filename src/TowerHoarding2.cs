@@ -39,8 +39,8 @@ public class TowerHoarding2 : MonoBehaviour {
 		} else if(mouseDown) {
 			mouseDown = false;
 			
-			Camera cameraToNotRaycast = FindCamera();
-			ray = cameraToNotRaycast.ScreenPointToRay(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
+			Camera camera = FindCamera();
+			ray = camera.ScreenPointToRay(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
 			hits = Physics.RaycastAll(ray, Mathf.Infinity);
 			
 			// i is set to -1 on a hit on this tower so the check after the loop closes the range

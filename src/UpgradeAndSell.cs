@@ -23,8 +23,8 @@ public class UpgradeAndSell : MonoBehaviour {
 
     void Update () {
 		if(Input.GetMouseButtonDown(0)) {
-			Camera cameraToNotRaycast = FindCamera();
-			ray = cameraToNotRaycast.ScreenPointToRay(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
+			Camera camera = FindCamera();
+			ray = camera.ScreenPointToRay(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
 			hits = Physics.RaycastAll(ray, Mathf.Infinity);
 			for(int i=0;i<hits.Length;i++) {
 				if(hits[i].collider.gameObject == this.gameObject) {

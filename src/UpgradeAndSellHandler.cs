@@ -79,8 +79,8 @@ public class UpgradeAndSellHandler : MonoBehaviour {
 			mouseDown = false;
 			mouseDownAndNotUp = true;
 			
-			Camera cameraToNotRaycast = FindCamera();
-			ray = cameraToNotRaycast.ScreenPointToRay(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
+			Camera camera = FindCamera();
+			ray = camera.ScreenPointToRay(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
 			hits = Physics.RaycastAll(ray, Mathf.Infinity);
 			
 			// An for loop is used to find whether the ray hits a button for upgrade or sell.
