@@ -475,23 +475,23 @@ public class GameState : MonoBehaviour, EventListener
 	/// A counter of 0 leaves the array as it is in memory, so stale positions beyond the counter
 	/// can remain. Only indices below the counter are meaningful.
 	/// </summary>
-	void RestoreVector3Array(string key, ref Vector3[] arrayToRestore, int arrayReference) {
-		if(arrayReference>0) {
-			Vector3[] tempVector = GetVector3Array(key, arrayReference);
+	void RestoreVector3Array(string key, ref Vector3[] arrayToRestore, int arraySize) {
+		if(arraySize>0) {
+			Vector3[] tempVector = GetVector3Array(key, arraySize);
 			CopyArray(tempVector, ref arrayToRestore);
 		}
 	}
 	
 	/// <summary>
-	/// Reads exactly arrayReference vectors from the stored floats, three per vector. The stored
-	/// array must hold at least 3*arrayReference floats, or the index throws.
+	/// Reads exactly arraySize vectors from the stored floats, three per vector. The stored
+	/// array must hold at least 3*arraySize floats, or the index throws.
 	/// </summary>
-	Vector3[] GetVector3Array(string key, int arrayReference) {
+	Vector3[] GetVector3Array(string key, int arraySize) {
 		float[] tempFloats = PlayerPrefsX.GetFloatArray(key);
-		Vector3[] tempVectors = new Vector3[arrayReference];
+		Vector3[] tempVectors = new Vector3[arraySize];
 		int j=0;
 		
-		for(int i=0; i<arrayReference; i++) {
+		for(int i=0; i<arraySize; i++) {
 			Vector3 temp = new Vector3(tempFloats[j], tempFloats[j+1], tempFloats[j+2]);
 			
 			j = j+3;
