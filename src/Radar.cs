@@ -200,9 +200,9 @@ public class Radar : EventListener
 
 	private void notifyPathIsModified ()
 	{
-		Event opponentResponseEvent = new Event ();
-		opponentResponseEvent.type = Event.PATH_MODIFIED;
-		notifier.notify (opponentResponseEvent);
+		Event eventOccurred = new Event ();
+		eventOccurred.type = Event.PATH_MODIFIED;
+		notifier.notify (eventOccurred);
 	}
 	
 	public void EventOccurred (Event eventOccurred)
