@@ -38,11 +38,11 @@ public class TestCatapultMovement : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-        Update1();
+        MoveAlongArc();
 	    
 	}
 
-    void Update1()
+    void MoveAlongArc()
     {
        if (isSetToGo)
         {
