@@ -694,15 +694,15 @@ public class Scene : MonoBehaviour
 				{
 					if(livesLostInThisWave == 1)
 					{
-						EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor - (float)(10f/100f);
+						EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor - 10f/100f;
 					}
 					else if(livesLostInThisWave == 2)
 					{
-						EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor - (float)(20f/100f);
+						EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor - 20f/100f;
 					}
 					else if(livesLostInThisWave > 2)
 					{
-						EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor - (float)(30f/100f);
+						EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor - 30f/100f;
 					}
 					// check to see if the lower bound is breached.
 					if(EnemyDepot.difficulty_factor < EnemyDepot.MIN_STRENGTH)
@@ -715,7 +715,7 @@ public class Scene : MonoBehaviour
 			{
 				// The factor rises every wave in which losses do not run ahead of progress, even a
 				// wave with lives lost.
-				EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor + (float)(10f/100f);
+				EnemyDepot.difficulty_factor = EnemyDepot.difficulty_factor + 10f/100f;
 				if(EnemyDepot.difficulty_factor > EnemyDepot.MAX_STRENGTH)
 					EnemyDepot.difficulty_factor = EnemyDepot.MAX_STRENGTH;
 			}

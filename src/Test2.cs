@@ -22,7 +22,7 @@ public class Test2 : MonoBehaviour
     public Vector2 ConvertFromNativeToGeneric(Vector2 nativeVector)
     {
         Vector2 generic = new Vector2();
-        generic.x = (float)((nativeVector.x + NATIVE_FIELD_WIDTH_HALF) / NATIVE_TO_GENERIC_RATIO_WIDTH);
+        generic.x = (nativeVector.x + NATIVE_FIELD_WIDTH_HALF) / NATIVE_TO_GENERIC_RATIO_WIDTH;
         generic.y = (nativeVector.y + NATIVE_FIELD_HEIGHT_HALF) / NATIVE_TO_GENERIC_RATIO_HEIGHT;
         float rawY = generic.y;
         rawY--;

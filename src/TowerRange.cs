@@ -130,9 +130,9 @@ public class TowerRange : MonoBehaviour {
 	private void EnableFlameRenderer (bool isEnable)
 	{
 		// The flame renderers are found by path on first use and then kept.
-		if(innerCoreRenderer == null) { innerCoreRenderer = (ParticleRenderer)parentTower.gameObject.transform.Find("BASE/TOP/nozzle/FLAME FOR FLAME THROWER/FT InnerCore").GetComponent<ParticleRenderer>();	}
+		if(innerCoreRenderer == null) { innerCoreRenderer = parentTower.gameObject.transform.Find("BASE/TOP/nozzle/FLAME FOR FLAME THROWER/FT InnerCore").GetComponent<ParticleRenderer>();	}
 		innerCoreRenderer.enabled = isEnable;
-		if(outerCoreRenderer == null) { outerCoreRenderer = (ParticleRenderer)parentTower.gameObject.transform.Find("BASE/TOP/nozzle/FLAME FOR FLAME THROWER/FT OuterCore").GetComponent<ParticleRenderer>(); }
+		if(outerCoreRenderer == null) { outerCoreRenderer = parentTower.gameObject.transform.Find("BASE/TOP/nozzle/FLAME FOR FLAME THROWER/FT OuterCore").GetComponent<ParticleRenderer>(); }
 		outerCoreRenderer.enabled = isEnable;
 	}
 }
