@@ -89,11 +89,10 @@ public class Bullet : MonoBehaviour {
                     }  
                 }  
                 else if(type == Tower.TYPE19 ||type == Tower.TYPE20) {  
-                    float timeLocal = Time.deltaTime;  
                     // Bomber drop phase. The bullet falls along -z for 0.6 game seconds, or 0.2 at
                     // 3x, where the factor is 3. Meanwhile it keeps recording the direction to the
                     // target.
-                    zDist = zDist + timeLocal;  
+                    zDist = zDist + Time.deltaTime;  
                     if(zDist < (0.6f/FastForwardFactor())) {  
                         firing_direction = new Vector3(0.0f,0.0f,-1.1f);  
                         if(enemy!=null) {  

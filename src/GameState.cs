@@ -492,10 +492,8 @@ public class GameState : MonoBehaviour, EventListener
 		int j=0;
 		
 		for(int i=0; i<arraySize; i++) {
-			Vector3 temp = new Vector3(tempFloats[j], tempFloats[j+1], tempFloats[j+2]);
-			
+			tempVectors[i] = new Vector3(tempFloats[j], tempFloats[j+1], tempFloats[j+2]);
 			j = j+3;
-			tempVectors[i] = temp;	
 		}
 		
 		return tempVectors;

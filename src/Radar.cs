@@ -92,8 +92,7 @@ public class Radar : EventListener
 	}
 
 	public Vector2[] FindBestPath(bool isTemp) {
-		Vector2[] bestPath = FindBestPath(iStartLoc, isTemp);
-		return bestPath;
+		return FindBestPath(iStartLoc, isTemp);
 	}
 
 	//Best path could be null

@@ -754,7 +754,7 @@ public class Scene : MonoBehaviour
 		for(int i=-10; i<=10; i++)
 		{
 			myLine = (GameObject)Instantiate(lineObject, transform.position, Quaternion.Euler(0,0,0) );
-			line = myLine.GetComponent<LineRenderer>();;
+			line = myLine.GetComponent<LineRenderer>();
 			line.SetWidth(0.025f, 0.025f);
 			line.SetVertexCount(2);
 			line.SetPosition(0, new Vector3(i, -10, -1));
@@ -764,7 +764,7 @@ public class Scene : MonoBehaviour
 		for(int i=-10; i<=10; i++)
 		{
 			myLine = (GameObject)Instantiate(lineObject, transform.position, Quaternion.Euler(0,0,0) );
-			line = myLine.GetComponent<LineRenderer>();;
+			line = myLine.GetComponent<LineRenderer>();
 			line.SetWidth(0.025f, 0.025f);
 			line.SetVertexCount(2);
 			line.SetPosition(0, new Vector3(-10, i, -1));

@@ -194,9 +194,7 @@ public class Tower : MonoBehaviour {
 			topPartTransform.position = newPos;
 			while (t < 1) {
 				yield return new WaitForSeconds (0.02f);
-				Vector3 tempPos = Vector3.Lerp(newPos, topPartActualPos, t);
-				
-				topPartTransform.position = tempPos;
+				topPartTransform.position = Vector3.Lerp(newPos, topPartActualPos, t);
 				t += 0.3f; //more gradually
 			}
 			// The final snap is needed because the lerp stops at t = 0.9 and never reaches the
@@ -219,9 +217,7 @@ public class Tower : MonoBehaviour {
 			topPartTransform.position = newPos;
 			while (t < 1) {
 				yield return new WaitForSeconds (0.02f);
-				Vector3 tempPos = Vector3.Lerp(newPos, topPartActualPos, t);
-				
-				topPartTransform.position = tempPos;
+				topPartTransform.position = Vector3.Lerp(newPos, topPartActualPos, t);
 				t += 0.3f; //more gradually
 			}
 			topPartTransform.position = topPartActualPos;
@@ -240,9 +236,7 @@ public class Tower : MonoBehaviour {
 			topPartTransform.position = newPos;
 			while (t < 1) {
 				yield return new WaitForSeconds (0.02f);
-				Vector3 tempPos = Vector3.Lerp(newPos, topPartActualPos, t);
-				
-				topPartTransform.position = tempPos;
+				topPartTransform.position = Vector3.Lerp(newPos, topPartActualPos, t);
 				t += 0.3f; //more gradually
 			}
 			topPartTransform.position = topPartActualPos;
