@@ -11,9 +11,6 @@ public class OpenAchievementScript : MouseEnabledMonoBehaviour {
 	/// Loads the achievement scene and then stops the music, so no menu music plays there.
 	/// </summary>
 	public override void MouseClicked (RaycastHit hit) {		
-		GameObject g = GameObject.Find("Game");
-		Game game = g.GetComponent<Game>();
-		
 		Application.LoadLevel(Common.ACHIEVEMENT_SCENE);
 		Music.Stop();
 	}
