@@ -358,7 +358,7 @@ public class Scene : MonoBehaviour
 	{
 		GameObject backgroundPlane = GameObject.Find("BattleField_prefab");
 		GameObject backgroundTopLayer = GameObject.Find("BattleField_topLayer");
-		GameObject gridPlane = GameObject.Find("BattleField_Grid");
+		GameObject gridPlane = GameObject.Find(Common.FIELD_GRID);
 		gridPlane.renderer.enabled = false;
 		
 		if(level == 1)
