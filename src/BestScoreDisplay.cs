@@ -5,8 +5,8 @@ public class BestScoreDisplay : MonoBehaviour
 	void Start() {
 		// Expects scene objects named Game, BestScoreValue and MedalsValue; a missing one throws
 		// here.
-		GameObject gameObject= GameObject.Find("Game");
-		Game game = gameObject.GetComponent<Game>();
+		GameObject g= GameObject.Find("Game");
+		Game game = g.GetComponent<Game>();
 		
 		int bestScore = game.bestScoreHolder.GetBestScore(game.selectedLevel);
 		int rating = game.medalsHolder.GetMedalRating(game.selectedLevel);

@@ -105,78 +105,78 @@ public class BulletPool : MonoBehaviour {
     /// Returns null for a type with no prefab. Instantiate would then fail in CreateBullet.
     /// </summary>
     private GameObject GetPrefab(int type) {  
-        GameObject gameObject = null;  
+        GameObject prefab = null;  
   
         if(type == Tower.TYPE3) {  
-            gameObject = type3Bullet_GameObject;  
+            prefab = type3Bullet_GameObject;  
         }  
         else if(type == Tower.TYPE4) {  
-            gameObject = type4Bullet_GameObject;  
+            prefab = type4Bullet_GameObject;  
         }  
         else if(type == Tower.TYPE5) {  
-            gameObject = type5Bullet_GameObject;  
+            prefab = type5Bullet_GameObject;  
         }  
         else if(type == Tower.TYPE6) {  
-            gameObject = type6Bullet_GameObject;  
+            prefab = type6Bullet_GameObject;  
         }  
   
         else if(type == Tower.TYPE11) {  
-            gameObject = bullet_type11;   
+            prefab = bullet_type11;   
         }  
         else if(type == Tower.TYPE12) {  
-            gameObject = bullet_type12;   
+            prefab = bullet_type12;   
         }  
         else if(type == Tower.TYPE13) {  
-            gameObject = bullet_type13;   
+            prefab = bullet_type13;   
         }  
         else if(type == Tower.TYPE14) {  
-            gameObject = bullet_type14;   
+            prefab = bullet_type14;   
         }  
         else if(type == Tower.TYPE15) {  
-            gameObject = bullet_type15;   
+            prefab = bullet_type15;   
         }  
         else if(type == Tower.TYPE16) {  
-            gameObject = bullet_type16;   
+            prefab = bullet_type16;   
         }  
         else if(type == Tower.TYPE17) {  
-            gameObject = bullet_type17;   
+            prefab = bullet_type17;   
         }  
         else if(type == Tower.TYPE18) {  
-            gameObject = bullet_type18;   
+            prefab = bullet_type18;   
         }  
         else if(type == Tower.TYPE19) {  
-            gameObject = bullet_type19;  
+            prefab = bullet_type19;  
         }  
         else if(type == Tower.TYPE20) {  
-            gameObject = bullet_type20;  
+            prefab = bullet_type20;  
         }  
         else if(type == Tower.TYPE21) {  
-            gameObject = bullet_type21;  
+            prefab = bullet_type21;  
         }  
         else if(type == Tower.TYPE22) {  
-            gameObject = bullet_type22;  
+            prefab = bullet_type22;  
         }  
         else if(type == Tower.TYPE23) {  
-            gameObject = bullet_type23;  
+            prefab = bullet_type23;  
         }  
         else if(type == Tower.TYPE24) {  
-            gameObject = bullet_type24;  
+            prefab = bullet_type24;  
         }  
           
         else if(type == Tower.TYPE25) {  
-            gameObject = bullet_type25;  
+            prefab = bullet_type25;  
         }  
         else if(type == Tower.TYPE26) {  
-            gameObject = bullet_type26;  
+            prefab = bullet_type26;  
         }  
         else if(type == Tower.TYPE27) {  
-            gameObject = bullet_type27;  
+            prefab = bullet_type27;  
         }  
         else if(type == Tower.TYPE28) {  
-            gameObject = bullet_type28;  
+            prefab = bullet_type28;  
         }  
          
-        return gameObject;  
+        return prefab;  
     }  
       
     private GameObject Pull(ArrayList bulletPool) {  

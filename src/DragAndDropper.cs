@@ -352,8 +352,8 @@ public class DragAndDropper : MonoBehaviour {
         Tower tower = gunPrefabClone.GetComponent<Tower>();
         myEvent.towerType = tower.GetType();
         if (towerChangeNotifier == null) {
-            GameObject scene = GameObject.Find("SceneController");
-            towerChangeNotifier = scene.GetComponent<Scene>().GetEventNotifier();
+            GameObject sceneController = GameObject.Find("SceneController");
+            towerChangeNotifier = sceneController.GetComponent<Scene>().GetEventNotifier();
         }
         towerChangeNotifier.notify(myEvent);
     }

@@ -693,8 +693,8 @@ public class Enemy : MonoBehaviour,EventListener {
 	
 	private void DisplayPrice()
 	{
-		GameObject gameObject=(GameObject)Instantiate(priceDisplayText, this.transform.position, Quaternion.Euler(0,0,0));
-		TextMesh textMesh=gameObject.GetComponent<TextMesh>();
+		GameObject priceDisplay=(GameObject)Instantiate(priceDisplayText, this.transform.position, Quaternion.Euler(0,0,0));
+		TextMesh textMesh=priceDisplay.GetComponent<TextMesh>();
 		
 		if(type==TYPE1)
 		{

@@ -233,15 +233,15 @@ public class GameState : MonoBehaviour, EventListener
 	{
 		// This relies on a GameObject named "Game" that carries a Game component when Awake runs.
 		// GameObject.Find returns null otherwise, and the next line then throws.
-		GameObject gameObject = GameObject.Find("Game");
-		EventNotifier gameEventNotifier = gameObject.GetComponent<Game>().GetEventNotifier();
+		GameObject game = GameObject.Find("Game");
+		EventNotifier gameEventNotifier = game.GetComponent<Game>().GetEventNotifier();
 		gameEventNotifier.UnRegisterListener(this);
 		gameEventNotifier.RegisterListener(this);
 	}
 
 	void RegisterSceneControllerNotifier(){
-		GameObject gameObject = GameObject.Find("SceneController");
-		EventNotifier gameEventNotifier = gameObject.GetComponent<Scene>().GetEventNotifier();
+		GameObject sceneController = GameObject.Find("SceneController");
+		EventNotifier gameEventNotifier = sceneController.GetComponent<Scene>().GetEventNotifier();
 		gameEventNotifier.RegisterListener(this);
 	}
 

@@ -90,16 +90,16 @@ public class Scene : MonoBehaviour
 	
 	private void findLevelAndDifficulty()
 	{
-		GameObject gameObject = GameObject.Find("Game");
-		Game game = gameObject.GetComponent<Game>();
+		GameObject g = GameObject.Find("Game");
+		Game game = g.GetComponent<Game>();
 		level = game.selectedLevel;
 		difficultyLevel = game.difficultyLevel;
 	}
 
 	private void informSceneControllerHasLoaded()
 	{
-		GameObject gameObject = GameObject.Find("Game");
-		Game game = gameObject.GetComponent<Game>();
+		GameObject g = GameObject.Find("Game");
+		Game game = g.GetComponent<Game>();
 		game.NotifySceneControllerIsLoaded();
 	}
 
@@ -172,8 +172,8 @@ public class Scene : MonoBehaviour
 	 */
 	private void initiateSceneIfResumed()
 	{
-		GameObject gameObject = GameObject.Find("Game");
-		Game game = gameObject.GetComponent<Game>();
+		GameObject g = GameObject.Find("Game");
+		Game game = g.GetComponent<Game>();
 		GameState.GetInstance().ResetTemporaryLists();
 		// A resumed mission takes its lives, cash and wave count from GameState; any other status
 		// starts from zeroed statistics.

@@ -89,8 +89,8 @@ public class Sell : MonoBehaviour
 	{
 		if(towerChangeNotifier == null)
 		{
-			GameObject gameObject = GameObject.Find("SceneController");
-			Scene scene = gameObject.GetComponent<Scene>();
+			GameObject sceneController = GameObject.Find("SceneController");
+			Scene scene = sceneController.GetComponent<Scene>();
 			towerChangeNotifier = scene.GetEventNotifier();
 		}
 		towerChangeNotifier.notify(eventOccurred);		
